@@ -32,7 +32,7 @@ namespace ANNVelocityModel
             double slope = (h1 - h0) / distance; // m m-1
             double slopeA = System.Math.Sqrt(slope0_2);
             double slopeB = System.Math.Sqrt(slope1_2);
-            double slopeAvg = (slopeA + slopeB) / (double)2;
+            double slopeAvg = (slopeA + slopeB) / 2;
 
             double[] input = TrainingSet.CreateInputVector(cmf1, slope, slopeAvg, _annCommittee.InputVectorType, _annCommittee.NormalizeInputVector);
             // The committee returns a single value, so no [0] index is needed here.

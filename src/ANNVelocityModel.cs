@@ -31,7 +31,7 @@ namespace ANNVelocityModel
             // direction.
             double slopeA = System.Math.Sqrt(slope0_2);
             double slopeB = System.Math.Sqrt(slope1_2);
-            double slopeAvg = (slopeA + slopeB) / (double)2;
+            double slopeAvg = (slopeA + slopeB) / 2;
 
             double[] input = TrainingSet.CreateInputVector(cmf1, slope, slopeAvg, _ann.InputVectorType, _ann.NormalizeInputVector);
             double output = _ann.Compute(input)[0] * _ann.OutputScaleFactor;
