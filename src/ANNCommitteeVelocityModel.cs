@@ -37,8 +37,7 @@ namespace ANNVelocityModel
             double[] input = TrainingSet.CreateInputVector(cmf1, slope, slopeAvg, _annCommittee.InputVectorType, _annCommittee.NormalizeInputVector);
             // The committee returns a single value, so no [0] index is needed here.
             double output = _annCommittee.Compute(input) * _annCommittee.OutputScaleFactor;
-            double time = distance / output;
-            return time;
+            return distance / output;
         }
     }
 }

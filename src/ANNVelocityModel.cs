@@ -36,9 +36,7 @@ namespace ANNVelocityModel
             double[] input = TrainingSet.CreateInputVector(cmf1, slope, slopeAvg, _ann.InputVectorType, _ann.NormalizeInputVector);
             double output = _ann.Compute(input)[0] * _ann.OutputScaleFactor;
             // A predicted speed of zero gives an infinite time.
-            double time = distance / output;
-            
-            return time;
+            return distance / output;
         }
 
     }
